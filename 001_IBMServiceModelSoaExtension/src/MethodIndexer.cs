@@ -1,0 +1,49 @@
+using System.Linq;
+
+namespace IBM.ServiceModel.Soa.Extension {
+    class MethodIndexer {
+
+        public const int FOR_CALL_MAP = 0;
+        public const int FOR_OPERATIONS_MAP = 1;
+
+        bool isOW;
+        int whatF;
+
+		public MethodIndexer(bool isOneWay, int WhatFor) { 
+            Logger.log("methodIndexer: createIndexer  oneway "+isOneWay);
+            isOW = isOneWay;
+            whatF = WhatFor;
+        }
+
+        /// <summary>
+        /// Two-way methods map to their own loop index. One-way methods are shifted, and the shift
+        /// depends on whether the index is for the call map or the operations map.
+        /// </summary>
+        public int getIndexforMethod(int indexLoop, int counterOneWay) {
+            if (isOW) {
+                return getIndexForOneWay(whatF,indexLoop, counterOneWay);
+            }else { 
+                return getIndexforTwoWay(whatF,indexLoop);
+            }
+        }
+
+        private int getIndexforTwoWay(int WhatF, int indexLoop) {
+            Logger.log("methodIndexer: return index ( two way from indexer ) = "+indexLoop);
+            return indexLoop;
+        }
+
+        private int getIndexForOneWay(int WhatF, int indexLoop, int counterOneWay) {
+            if (WhatF == MethodIndexer.FOR_OPERATIONS_MAP) { 
+                // For example, with loop index 2 the operations-map index is 2 + 91 = 93.
+                int ret = indexLoop+PropertiesConstants.SHIFT_ONE_WAY_OPERATIONS;
+                Logger.log("methodIndexer: return index ( one way operation map from indexer ) = " + ret +" indexLoop "+indexLoop+"  counterOW "+counterOneWay);
+                return ret;
+            }
+            // The call map ignores the loop index: the first one-way call, with counter 0, maps to
+            // 100.
+            int ret2 = PropertiesConstants.SHIFT_ONE_WAY + counterOneWay;
+            Logger.log("methodIndexer: return index ( one way call map from indexer ) = "+ret2+" indexLoop "+indexLoop+"  counterOW "+counterOneWay);
+            return ret2;
+        }
+    }
+}
