@@ -1,5 +1,7 @@
 using System;
+using IBM.ServiceModel.Soa.Extension.Stub;
 using System.Collections.Generic;
+using System.Reflection;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
@@ -74,6 +76,7 @@ namespace IBM.ServiceModel.Soa.Extension {
                     targetOperation.Messages.Clear();
 
                     MessageDescription messageDescIn = new MessageDescription(inStr, MessageDirection.Input);
+                    setRequestFlag(messageDescIn);
                     targetOperation.Messages.Add(messageDescIn);
 
                     // When outStr is null the operation keeps only an input message.
@@ -105,6 +108,7 @@ namespace IBM.ServiceModel.Soa.Extension {
                    targetOperation.Messages.Clear(); 
         
                     MessageDescription messageDescIn = new MessageDescription(inStr, MessageDirection.Input);
+                    setRequestFlag(messageDescIn);
                     targetOperation.Messages.Add(messageDescIn);
 
                     if (outStr != null) {
@@ -118,6 +122,17 @@ namespace IBM.ServiceModel.Soa.Extension {
             }
         }
 
+
+        /// <summary>
+        /// Mono's request formatter looks for the input message by an internal IsRequest flag, which
+        /// the public constructor of MessageDescription leaves unset.
+        /// </summary>
+        private static void setRequestFlag(MessageDescription messageDescIn) {
+            PropertyInfo isRequest = typeof(MessageDescription).GetProperty("IsRequest", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (isRequest != null) {
+                isRequest.SetValue(messageDescIn, true, null);
+            }
+        }
 
         /// <summary>
         /// Orders names like "testMe2" before "testMe10" by comparing their numeric suffixes rather

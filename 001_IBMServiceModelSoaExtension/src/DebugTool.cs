@@ -1,4 +1,5 @@
 using System.ServiceModel.Channels;
+using IBM.ServiceModel.Soa.Extension.Stub;
 using System.ServiceModel;
 using System.ServiceModel.Description;
 using IBM.ServiceModel.Soa.Extension.encoder;

@@ -1,4 +1,5 @@
 using System.Linq;
+using IBM.ServiceModel.Soa.Extension.Stub;
 
 namespace IBM.ServiceModel.Soa.Extension {
     class MethodIndexer {
@@ -34,8 +35,8 @@ namespace IBM.ServiceModel.Soa.Extension {
 
         private int getIndexForOneWay(int WhatF, int indexLoop, int counterOneWay) {
             if (WhatF == MethodIndexer.FOR_OPERATIONS_MAP) { 
-                // For example, with loop index 2 the operations-map index is 2 + 91 = 93.
-                int ret = indexLoop+PropertiesConstants.SHIFT_ONE_WAY_OPERATIONS;
+                // Counted like the call map: the third one-way method, counter 2, is 2 + 91 = 93.
+                int ret = counterOneWay+PropertiesConstants.SHIFT_ONE_WAY_OPERATIONS;
                 Logger.log("methodIndexer: return index ( one way operation map from indexer ) = " + ret +" indexLoop "+indexLoop+"  counterOW "+counterOneWay);
                 return ret;
             }

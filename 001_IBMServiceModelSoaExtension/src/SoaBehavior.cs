@@ -79,6 +79,13 @@ namespace IBM.ServiceModel.Soa.Extension {
             foreach (var operation in endpoint.Contract.Operations) {
                 Logger.log("soaBehavior: add operation behavior "+operation.Name);
                 operation.Behaviors.Add(operationBehavior);
+                // Mono builds the client operations and applies their behaviors before the
+                // endpoint behaviors, so the shared operation behavior is applied here.
+                ClientOperation clientOperation = clientRuntime.Operations[operation.Name];
+                operationBehavior.ApplyClientBehavior(operation, clientOperation);
+                // Mono calls no message inspector for a one-way request: its formatter calls it.
+                if (operation.IsOneWay)
+                    ((soaClientMessageFormatter)clientOperation.Formatter).oneWayInspector = ins;
                 }
         }
 

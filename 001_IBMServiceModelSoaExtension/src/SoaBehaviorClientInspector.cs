@@ -1,5 +1,6 @@
 namespace IBM.ServiceModel.Soa.Extension {
 	using System;
+	using IBM.ServiceModel.Soa.Extension.Stub;
 	using System.ServiceModel;
 	using System.ServiceModel.Channels;
 	using System.ServiceModel.Description;
@@ -161,6 +162,7 @@ namespace IBM.ServiceModel.Soa.Extension {
                     if (httpRequestMessageProperty != null) {
                         Logger.log("soaBehaviorClientInspector: Soap Action set into existing header");
                         httpRequestMessageProperty.Headers["SOAPAction"] = this.soapAction;
+                        DebugTool.debugHttp(httpRequestMessageProperty);
                     } else {
                         Logger.log("soaBehaviorClientInspector: Http Request Message is null");
                     }
@@ -169,6 +171,7 @@ namespace IBM.ServiceModel.Soa.Extension {
                     HttpRequestMessageProperty httpRequestMessageProperty = new HttpRequestMessageProperty();
                     httpRequestMessageProperty.Headers.Add("SOAPAction", this.soapAction);
                     request.Properties.Add(HttpRequestMessageProperty.Name, httpRequestMessageProperty);
+                    DebugTool.debugHttp(httpRequestMessageProperty);
                 }
             }
             else {

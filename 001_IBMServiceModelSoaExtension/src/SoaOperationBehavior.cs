@@ -1,5 +1,6 @@
 namespace IBM.ServiceModel.Soa.Extension {
 	using System;
+	using IBM.ServiceModel.Soa.Extension.Stub;
 	using System.ServiceModel.Channels;
 	using System.ServiceModel.Description;
     using System.ServiceModel.Dispatcher;

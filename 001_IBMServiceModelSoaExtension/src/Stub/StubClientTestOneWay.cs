@@ -661,16 +661,16 @@ namespace IBM.ServiceModel.Soa.Extension.Stub
             IBM.ServiceModel.Soa.Extension.Stub.Logger.log("generatedClientOneWay: request for call index  " + index);
             switch (index)
             {
-                case 100: return (new IBM.ServiceModel.Soa.Extension.parameters.CallStubMethod("oneWay0", oneWay0));
-                case 101: return (new IBM.ServiceModel.Soa.Extension.parameters.CallStubMethod("oneWay1", oneWay1));
-                case 102: return (new IBM.ServiceModel.Soa.Extension.parameters.CallStubMethod("oneWay2", oneWay2));
-                case 103: return (new IBM.ServiceModel.Soa.Extension.parameters.CallStubMethod("oneWay3", oneWay3));
-                case 104: return (new IBM.ServiceModel.Soa.Extension.parameters.CallStubMethod("oneWay4", oneWay4));
-                case 105: return (new IBM.ServiceModel.Soa.Extension.parameters.CallStubMethod("oneWay5", oneWay5));
-                case 106: return (new IBM.ServiceModel.Soa.Extension.parameters.CallStubMethod("oneWay6", oneWay6));
-                case 107: return (new IBM.ServiceModel.Soa.Extension.parameters.CallStubMethod("oneWay7", oneWay7));
-                case 108: return (new IBM.ServiceModel.Soa.Extension.parameters.CallStubMethod("oneWay8", oneWay8));
-                case 109: return (new IBM.ServiceModel.Soa.Extension.parameters.CallStubMethod("oneWay9", oneWay9));
+                case 100: return (new IBM.ServiceModel.Soa.Extension.parameters.CallStubMethod("oneWay0", (callStub)oneWay0));
+                case 101: return (new IBM.ServiceModel.Soa.Extension.parameters.CallStubMethod("oneWay1", (callStub)oneWay1));
+                case 102: return (new IBM.ServiceModel.Soa.Extension.parameters.CallStubMethod("oneWay2", (callStub)oneWay2));
+                case 103: return (new IBM.ServiceModel.Soa.Extension.parameters.CallStubMethod("oneWay3", (callStub)oneWay3));
+                case 104: return (new IBM.ServiceModel.Soa.Extension.parameters.CallStubMethod("oneWay4", (callStub)oneWay4));
+                case 105: return (new IBM.ServiceModel.Soa.Extension.parameters.CallStubMethod("oneWay5", (callStub)oneWay5));
+                case 106: return (new IBM.ServiceModel.Soa.Extension.parameters.CallStubMethod("oneWay6", (callStub)oneWay6));
+                case 107: return (new IBM.ServiceModel.Soa.Extension.parameters.CallStubMethod("oneWay7", (callStub)oneWay7));
+                case 108: return (new IBM.ServiceModel.Soa.Extension.parameters.CallStubMethod("oneWay8", (callStub)oneWay8));
+                case 109: return (new IBM.ServiceModel.Soa.Extension.parameters.CallStubMethod("oneWay9", (callStub)oneWay9));
                 default: IBM.ServiceModel.Soa.Extension.Stub.Logger.log("generatedClientOneWay: return NULL request for call index  " + index); break;
             }
             return null;
@@ -680,7 +680,7 @@ namespace IBM.ServiceModel.Soa.Extension.Stub
         /// set the soa behavior
         /// </summary>
         /// <param name="formatter"></param>
-        public void setBehavior(IBM.ServiceModel.Soa.Extension.Stub.SoaBehavior formatter)
+        public void setBehavior(SoaBehavior formatter)
         {
             this.formatter = formatter;
         }
@@ -689,7 +689,7 @@ namespace IBM.ServiceModel.Soa.Extension.Stub
         /// get the soa behavior
         /// </summary>
         /// <returns>the soa behavior</returns>
-        public IBM.ServiceModel.Soa.Extension.Stub.SoaBehavior getBehavior()
+        public SoaBehavior getBehavior()
         {
             return formatter;
         }

@@ -1,4 +1,5 @@
 using System.ServiceModel;
+using IBM.ServiceModel.Soa.Extension.Stub;
 using System.ServiceModel.Dispatcher;
 using System.Diagnostics;
 using System.ServiceModel.Channels;

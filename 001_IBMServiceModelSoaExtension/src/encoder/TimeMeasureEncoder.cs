@@ -1,4 +1,5 @@
 using System;
+using IBM.ServiceModel.Soa.Extension.Stub;
 using System.IO;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
