@@ -2,7 +2,8 @@
 // "mono Client.exe <port> [-trace=on]", takes its first connection on every local address,
 // sends START, takes the worker's connection and sends it commands, each ended by a zero byte.
 // Run as a program, it also starts the SOAP service stand-in on the ports of Client.exe.config
-// (18731 plain, 18732 https, 18733 asking for Basic credentials user:secret) and plays a session file: one INIT or CALL command a line, fields separated by form feeds.
+// (18731 plain, 18732 https, 18733 asking for Basic credentials user:secret) and plays a
+// session file: one INIT or CALL command a line, fields separated by form feeds.
 using System;
 using System.Diagnostics;
 using System.IO;
