@@ -13,9 +13,6 @@ namespace IBM.ServiceModel.Soa.Extension.parameters {
     class SetupTool {
         public static void initializeContext<TInterface>(SoaStub stb, Dictionary<string, string> TransportProperties) where TInterface : class {
             InterfaceStubs stub = stb.getStubImplementation();
-            if (stub.isAlreadyInitialized()) {
-                return;
-            }
             ClientBase<TInterface> client = stub as ClientBase<TInterface>;
             SoaBehavior behavior = new SoaBehavior();
             behavior.setLinkedTest(stub);
@@ -40,7 +37,6 @@ namespace IBM.ServiceModel.Soa.Extension.parameters {
                 // binding's ReceiveTimeout.
                 client.InnerChannel.OperationTimeout = TimeSpan.FromMilliseconds(int.Parse(timeOut));
             }
-            stub.setInitialized();
         }
 
         public static void initializeCallContext<TInterface>(SoaStub stb, Dictionary<string, string> CallProperties, string xml) where TInterface : class {
