@@ -63,8 +63,8 @@ namespace IBM.ServiceModel.Soa.Extension {
                 properties.Add(PropertiesConstants.RESPONSE_TIME, getTimeForTransaction());
                 stubAnswer = new StubAnswer(properties, answer);
             } catch (Exception e) {
-                Logger.log("soaStub: " + ExceptionTool.getException(e));
                 stubAnswer = new StubAnswer(ExceptionTool.getException(e));
+                Logger.log("soaStub: " + stubAnswer.getAnswer());
                 throw;
             }
             return stubAnswer;
