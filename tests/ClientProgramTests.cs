@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Net.Sockets;
 using StandIns;
 using Xunit;
 using static Tests.Services;
@@ -45,6 +46,18 @@ namespace Tests {
             Assert.Equal(0, workbench.stop());
             Assert.Contains("Worker:0 VirtualUser:u2", workbench.Output.ToString());
             Assert.Contains("Worker: end", workbench.Output.ToString());
+        }
+
+        [Fact]
+        public void aWorkerStopsWhileAnotherAddsUsers() {
+            Workbench workbench = new Workbench(clientExe, "");
+            workbench.startWorker();
+            Socket stopping = workbench.Worker;
+            for (int i = 0; i < 1000; i++) workbench.command("INIT\fold" + i);
+            workbench.startWorker();
+            Workbench.send(stopping, "STOP");
+            for (int i = 0; i < 200; i++) Assert.Equal("OK", workbench.command("INIT\fnew" + i));
+            Assert.Equal(0, workbench.stop());
         }
 
         [Fact]

@@ -16,10 +16,9 @@ namespace IBM.ServiceModel.Soa.Extension {
                 System.Net.WebHeaderCollection headers = httpRequestMessage.Headers;
                 for(int i = 0; i< headers.Count; i++) {
                     string key = headers.GetKey(i);
-                    // GetValues can return null for a key, and in that case the Length check
-                    // throws.
+                    // GetValues can return null for a key: it has no value to log then.
                     string[] values = headers.GetValues(key);
-                    if (values.Length > 0) {
+                    if (values != null && values.Length > 0) {
                         Logger.log("debugTool: The values of header are : " + key);
                         for (int j = 0; j < values.Length; j++) {
                             Logger.log("\t" + values[j]);

@@ -78,7 +78,9 @@ namespace IBM.ServiceModel.Soa.Extension {
                 operationBehavior = new SoaOperationBehavior();
             foreach (var operation in endpoint.Contract.Operations) {
                 Logger.log("soaBehavior: add operation behavior "+operation.Name);
-                operation.Behaviors.Add(operationBehavior);
+                // A second run on the same contract finds the behavior there already.
+                if (!operation.Behaviors.Contains(typeof(SoaOperationBehavior)))
+                    operation.Behaviors.Add(operationBehavior);
                 // Mono builds the client operations and applies their behaviors before the
                 // endpoint behaviors, so the shared operation behavior is applied here.
                 ClientOperation clientOperation = clientRuntime.Operations[operation.Name];

@@ -55,7 +55,7 @@ namespace IBM.ServiceModel.Soa.Extension {
 
             XDocument xdoc = XDocument.Parse(xml);
             // The original content is serialized into the stream only to be overwritten in step 2,
-            // which rewinds to position 0 before saving the new document.
+            // which empties the stream before saving the new document.
             System.Xml.XPath.XPathNavigator nav = mb.CreateNavigator();
             MemoryStream stream = new MemoryStream();
             XmlWriter xwriter = XmlWriter.Create(stream);
@@ -66,9 +66,8 @@ namespace IBM.ServiceModel.Soa.Extension {
 
             // 2- Write the new content
             xwriter = XmlWriter.Create(stream);
-            // The new document starts at offset 0 but the stream is not truncated, so if it is
-            // shorter than the original message the leftover bytes after it stay in the stream.
-            stream.Position = 0;
+            // Emptied, so that no byte of a longer original message stays after the new document.
+            stream.SetLength(0);
             xdoc.Save(xwriter);
             xwriter.Flush();
             xwriter.Close();
@@ -97,7 +96,7 @@ namespace IBM.ServiceModel.Soa.Extension {
 
             // The HTTP request property is copied here, which is why addHeaders can find an
             // existing HttpRequestMessageProperty on the new message.
-            oldMessage.Properties.CopyProperties(newMessage.Properties);
+            newMessage.Properties.CopyProperties(oldMessage.Properties);
             newMessage.Headers.Action = oldMessage.Headers.Action;
             newMessage.Headers.To = oldMessage.Headers.To;
             newMessage.Headers.ReplyTo = oldMessage.Headers.ReplyTo;

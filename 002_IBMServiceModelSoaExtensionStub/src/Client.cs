@@ -31,15 +31,18 @@ namespace IBM.ServiceModel.Soa.Extension.Stub {
         public static Dictionary<string, VirtualUser> virtualUserDictionary = new Dictionary<string, VirtualUser>();
 
         private static void cleanup () {
-            foreach (KeyValuePair<string, VirtualUser> item in virtualUserDictionary) {
-                // Only the VirtualUser is checked; a user whose client was never created or was
-                // closed has a null client, and the resulting exception is caught and traced.
-                if ( (item.Value != null ) )
-                    try {
-                       (item.Value.client).close();
-                    } catch (Exception e) {
-                        trace("Cleanup: " + e.Message);
-                    }
+            // Other workers add users to the shared dictionary while this one closes them.
+            lock(virtualUserDictionary) {
+                foreach (KeyValuePair<string, VirtualUser> item in virtualUserDictionary) {
+                    // Only the VirtualUser is checked; a user whose client was never created or was
+                    // closed has a null client, and the resulting exception is caught and traced.
+                    if ( (item.Value != null ) )
+                        try {
+                           (item.Value.client).close();
+                        } catch (Exception e) {
+                            trace("Cleanup: " + e.Message);
+                        }
+                }
             }
         }
 
@@ -88,10 +91,11 @@ namespace IBM.ServiceModel.Soa.Extension.Stub {
             IPHostEntry ipHostInfo = Dns.GetHostEntry("");
 
             foreach (IPAddress ipaddress in ipHostInfo.AddressList) {
+                Socket sock = null;
                 try {
                     trace("IPAddress: " + ipaddress.ToString () );
                     IPEndPoint ep = new IPEndPoint(ipaddress, port);
-                    Socket sock = new Socket(ep.AddressFamily, SocketType.Stream,
+                    sock = new Socket(ep.AddressFamily, SocketType.Stream,
                                                ProtocolType.Tcp);
                     sock.Connect(ep);
                     if ( sock.Connected ) {
@@ -100,6 +104,7 @@ namespace IBM.ServiceModel.Soa.Extension.Stub {
                     }
                 } catch (Exception e) {
                     trace( ExceptionTool.getException( e ));
+                    if (sock != null) sock.Close();
                 }
             }
             trace("Socket Not Connected");
@@ -142,7 +147,7 @@ namespace IBM.ServiceModel.Soa.Extension.Stub {
                     }
                     if (cmd.StartsWith("STOP")) {
                         trace("Main: stop");
-                        sock.Close();
+                        if (sock != null) sock.Close();
                         // Waits briefly after closing before the process exits, ending all worker
                         // threads with it.
                         Thread.Sleep(1000);
@@ -168,7 +173,7 @@ namespace IBM.ServiceModel.Soa.Extension.Stub {
                 while (true) {
                     string cmd = ReadSocket(sock);
                     if (cmd.StartsWith("STOP")) {
-                        sock.Close();
+                        if (sock != null) sock.Close();
                         // Closes the clients of every virtual user in the shared dictionary,
                         // including those other workers are still using.
                         cleanup();
@@ -200,11 +205,13 @@ namespace IBM.ServiceModel.Soa.Extension.Stub {
 
 			// "INIT" used to store initialization properties and pass them to the transport layer when virtual users' clients are created.
                         if (cmd.StartsWith("INIT")) {
-                            for (int i = 2; i < args.Length; i += 2) {
-                                // Add throws on a key already stored, so a repeated INIT with the
-                                // same key fails and its answer becomes the exception text. An odd
-                                // number of fields also throws when reading args[i+1].
-                                initializeContextProperties.Add(args[i],args[i+1]);
+                            lock(initializeContextProperties) {
+                                for (int i = 2; i < args.Length; i += 2) {
+                                    // Add throws on a key already stored, so a repeated INIT with the
+                                    // same key fails and its answer becomes the exception text. An odd
+                                    // number of fields also throws when reading args[i+1].
+                                    initializeContextProperties.Add(args[i],args[i+1]);
+                                }
                             }
                             answer = new StubAnswer("OK");
                         }
@@ -217,7 +224,9 @@ namespace IBM.ServiceModel.Soa.Extension.Stub {
                             // reach an existing client.
                             if ( virtualUser.client == null ) {
                                 virtualUser.client = new SoaStub();
-                                virtualUser.client.setUpTransportProperties(initializeContextProperties);
+                                lock(initializeContextProperties) {
+                                    virtualUser.client.setUpTransportProperties(initializeContextProperties);
+                                }
                             }
                             Dictionary<string,string> callProperties = new Dictionary<string,string>();
                             for (int i = 3; i < args.Length; i += 2) {
