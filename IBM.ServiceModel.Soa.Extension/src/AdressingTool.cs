@@ -65,7 +65,6 @@ namespace IBM.ServiceModel.Soa.Extension {
             }
             foreach (var op in list.Values) {
                 Logger.log("adressing Tool: search method " + op.Name+" "+counter);
-                OperationDescription targetOperation = op;
                 if (counter == index) { 
                     Logger.log("adressing Tool: index used for adressing actions "+index+" action "+inStr);
                     Logger.log("adressing Tool: contract Name " + op.Name);
@@ -73,17 +72,17 @@ namespace IBM.ServiceModel.Soa.Extension {
                     Logger.log("adressing Tool: contract Protection Level " + op.ProtectionLevel);
                     // Clearing also removes the original message bodies, so only the action
                     // strings remain on the operation.
-                    targetOperation.Messages.Clear();
+                    op.Messages.Clear();
 
                     MessageDescription messageDescIn = new MessageDescription(inStr, MessageDirection.Input);
                     setRequestFlag(messageDescIn);
-                    targetOperation.Messages.Add(messageDescIn);
+                    op.Messages.Add(messageDescIn);
 
                     // When outStr is null the operation keeps only an input message.
                     if (outStr != null) {
                         Logger.log("adressing Tool: answer action "+outStr);
                         MessageDescription messageDescOut = new MessageDescription(outStr, MessageDirection.Output);
-                        targetOperation.Messages.Add(messageDescOut);
+                        op.Messages.Add(messageDescOut);
                     }else {
                         Logger.log("adressing Tool: no answer action");
                     }
@@ -100,21 +99,20 @@ namespace IBM.ServiceModel.Soa.Extension {
             }
             
             foreach (var op in listDest.Values) { 
-                OperationDescription targetOperation = op as OperationDescription;
                 if (counter == index) {
                     Logger.log("adressing Tool: loop operation description contract Name " +op.Name);
 
                     Logger.log("adressing Tool: loop operation description contract Protection Level " + op.ProtectionLevel);
-                   targetOperation.Messages.Clear(); 
+                   op.Messages.Clear(); 
         
                     MessageDescription messageDescIn = new MessageDescription(inStr, MessageDirection.Input);
                     setRequestFlag(messageDescIn);
-                    targetOperation.Messages.Add(messageDescIn);
+                    op.Messages.Add(messageDescIn);
 
                     if (outStr != null) {
                         Logger.log("adressing Tool: answer action "+outStr);
                         MessageDescription messageDescOut = new MessageDescription(outStr, MessageDirection.Output);
-                        targetOperation.Messages.Add(messageDescOut);
+                        op.Messages.Add(messageDescOut);
                     }
                     break;
                 }

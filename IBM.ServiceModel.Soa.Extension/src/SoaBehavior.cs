@@ -124,15 +124,12 @@ namespace IBM.ServiceModel.Soa.Extension {
             }
 
             // The new inspector is returned without being added; ApplyClientBehavior adds it.
-            SoaBehaviorClientInspector newInspector = new SoaBehaviorClientInspector();
-            return newInspector;
+            return new SoaBehaviorClientInspector();
         }
         /** 
          * Not used
          */
-        public void ApplyDispatchBehavior(ServiceEndpoint endpoint, EndpointDispatcher endpointDispatcher) {
-            ChannelDispatcher channelDispatcher = endpointDispatcher.ChannelDispatcher;
-        }
+        public void ApplyDispatchBehavior(ServiceEndpoint endpoint, EndpointDispatcher endpointDispatcher) { }
 
         /**
          * Not used

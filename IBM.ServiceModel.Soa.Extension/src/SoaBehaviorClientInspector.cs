@@ -74,8 +74,6 @@ namespace IBM.ServiceModel.Soa.Extension {
             stream.Position = 0;
 
             // 3- apply parsed content
-            StreamReader reader = new StreamReader(stream);
-            stream.Position = 0;
             // Default quotas apply to this reader, so very large or deeply nested XML can fail to
             // load even though the size limits passed to CreateMessage are Int32.MaxValue.
             XmlDictionaryReader xmlReader = XmlDictionaryReader.CreateTextReader(stream, new XmlDictionaryReaderQuotas());

@@ -40,8 +40,7 @@ namespace IBM.ServiceModel.Soa.Extension.encoder {
         public override Message ReadMessage(ArraySegment<byte> buffer, BufferManager bufferManager, string str) {
             sw.Stop();
             Logger.log("Time Message Encoder Stop " + Convert.ToString(sw.ElapsedMilliseconds));
-            Message msg = innerEncoder.ReadMessage(buffer, bufferManager, str);
-            return msg;
+            return innerEncoder.ReadMessage(buffer, bufferManager, str);
         }
 
         public override Message ReadMessage(Stream stream, int maxSizeOfHeaders, string str) {
@@ -56,8 +55,7 @@ namespace IBM.ServiceModel.Soa.Extension.encoder {
             sw.Reset();
             sw.Start();
             Logger.log("Message Encoder Start");
-            ArraySegment<byte> msg = innerEncoder.WriteMessage(message, maxMessageSize, bufferManager, messageOffset);
-            return msg;
+            return innerEncoder.WriteMessage(message, maxMessageSize, bufferManager, messageOffset);
         }
 
         public override void WriteMessage(Message message, Stream stream) {
