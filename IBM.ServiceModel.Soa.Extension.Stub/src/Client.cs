@@ -242,7 +242,7 @@ namespace IBM.ServiceModel.Soa.Extension.Stub {
                                 answer = virtualUser.client.getStubAnswer();
                             }
 			    // if "Close" was passed in the call props, close the client.
-                            if ( PropertiesUtil.getProperty("Close",callProperties) != null ) {
+                            if ( PropertiesUtil.getProperty(PropertiesConstants.CLOSE,callProperties) != null ) {
                                 // Clearing the reference makes the next CALL for this user build
                                 // and set up a new client.
                                 virtualUser.client.close(); virtualUser.client = null;

@@ -186,9 +186,9 @@ namespace IBM.ServiceModel.Soa.Extension.Stub
                 return new IBM.ServiceModel.Soa.Extension.parameters.CallStubMethod("testMe" + index, testCalls[index]);
             }
 
-            if (index >= 100 && index < 100 + oneWayCalls.Length)
+            if (index >= PropertiesConstants.SHIFT_ONE_WAY && index < PropertiesConstants.SHIFT_ONE_WAY + oneWayCalls.Length)
             {
-                return new IBM.ServiceModel.Soa.Extension.parameters.CallStubMethod("oneWay" + (index - 100), oneWayCalls[index - 100]);
+                return new IBM.ServiceModel.Soa.Extension.parameters.CallStubMethod("oneWay" + (index - PropertiesConstants.SHIFT_ONE_WAY), oneWayCalls[index - PropertiesConstants.SHIFT_ONE_WAY]);
             }
 
             Logger.log("generatedClient: return NULL request for call index  " + index);
