@@ -32,8 +32,8 @@ namespace IBM.ServiceModel.Soa.Extension
         /// <summary>
         /// set the soa behavior
         /// </summary>
-        /// <param name="formatter"></param>
-        void setBehavior(SoaBehavior formatter);
+        /// <param name="behavior"></param>
+        void setBehavior(SoaBehavior behavior);
 
         /// <summary>
         /// get the soa behavior

@@ -26,13 +26,13 @@ namespace IBM.ServiceModel.Soa.Extension {
             
         }
 
-        public void setSoapAction(String sa) {
-            Logger.log("soaBehaviorClientInspector: from Inspector V2 : The soap action has been set to "+sa);
-            this.soapAction = sa;
+        public void setSoapAction(String soapAction) {
+            Logger.log("soaBehaviorClientInspector: from Inspector V2 : The soap action has been set to "+soapAction);
+            this.soapAction = soapAction;
         }
-        public void setAction(String sa) {
-            Logger.log("soaBehaviorClientInspector: from Inspector V2 : The action has been set to " + sa);
-            this.action = sa;
+        public void setAction(String action) {
+            Logger.log("soaBehaviorClientInspector: from Inspector V2 : The action has been set to " + action);
+            this.action = action;
         }
         public void setXml(string xml) {
             this.xml = xml;

@@ -6,7 +6,7 @@ namespace IBM.ServiceModel.Soa.Extension.Stub
     [System.CodeDom.Compiler.GeneratedCode("System.ServiceModel", "3.0.0.0")]
     public class StubClientTest : System.ServiceModel.ClientBase<IStubTest>, IStubTest, InterfaceStubs
     {
-        private SoaBehavior formatter;
+        private SoaBehavior behavior;
 
         private bool isInitialized = false;
 
@@ -195,12 +195,12 @@ namespace IBM.ServiceModel.Soa.Extension.Stub
             return null;
         }
 
-        public void setBehavior(SoaBehavior formatter)
+        public void setBehavior(SoaBehavior behavior)
         {
-            this.formatter = formatter;
+            this.behavior = behavior;
         }
 
-        public SoaBehavior getBehavior() { return formatter; }
+        public SoaBehavior getBehavior() { return behavior; }
 
         public void setInitialized() { isInitialized = true; }
 

@@ -20,7 +20,7 @@ namespace IBM.ServiceModel.Soa.Extension.Stub
         /// <summary>
         /// the soa behavior related to this exposed class
         /// </summary>
-        private SoaBehavior formatter;
+        private SoaBehavior behavior;
 
         /// <summary>
         /// true if the object has been initialized
@@ -679,10 +679,10 @@ namespace IBM.ServiceModel.Soa.Extension.Stub
         /// <summary>
         /// set the soa behavior
         /// </summary>
-        /// <param name="formatter"></param>
-        public void setBehavior(SoaBehavior formatter)
+        /// <param name="behavior"></param>
+        public void setBehavior(SoaBehavior behavior)
         {
-            this.formatter = formatter;
+            this.behavior = behavior;
         }
 
         /// <summary>
@@ -691,7 +691,7 @@ namespace IBM.ServiceModel.Soa.Extension.Stub
         /// <returns>the soa behavior</returns>
         public SoaBehavior getBehavior()
         {
-            return formatter;
+            return behavior;
         }
 
         /// <summary>
