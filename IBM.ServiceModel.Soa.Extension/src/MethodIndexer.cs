@@ -7,13 +7,13 @@ namespace IBM.ServiceModel.Soa.Extension {
         public const int FOR_CALL_MAP = 0;
         public const int FOR_OPERATIONS_MAP = 1;
 
-        bool isOW;
-        int whatF;
+        bool isOneWay;
+        int whatFor;
 
-		public MethodIndexer(bool isOneWay, int WhatFor) { 
+		public MethodIndexer(bool isOneWay, int whatFor) { 
             Logger.log("methodIndexer: createIndexer  oneway "+isOneWay);
-            isOW = isOneWay;
-            whatF = WhatFor;
+            this.isOneWay = isOneWay;
+            this.whatFor = whatFor;
         }
 
         /// <summary>
@@ -21,20 +21,20 @@ namespace IBM.ServiceModel.Soa.Extension {
         /// depends on whether the index is for the call map or the operations map.
         /// </summary>
         public int getIndexforMethod(int indexLoop, int counterOneWay) {
-            if (isOW) {
-                return getIndexForOneWay(whatF,indexLoop, counterOneWay);
+            if (isOneWay) {
+                return getIndexForOneWay(whatFor,indexLoop, counterOneWay);
             }else { 
-                return getIndexforTwoWay(whatF,indexLoop);
+                return getIndexforTwoWay(whatFor,indexLoop);
             }
         }
 
-        private int getIndexforTwoWay(int WhatF, int indexLoop) {
+        private int getIndexforTwoWay(int whatFor, int indexLoop) {
             Logger.log("methodIndexer: return index ( two way from indexer ) = "+indexLoop);
             return indexLoop;
         }
 
-        private int getIndexForOneWay(int WhatF, int indexLoop, int counterOneWay) {
-            if (WhatF == MethodIndexer.FOR_OPERATIONS_MAP) { 
+        private int getIndexForOneWay(int whatFor, int indexLoop, int counterOneWay) {
+            if (whatFor == MethodIndexer.FOR_OPERATIONS_MAP) { 
                 // Counted like the call map: the third one-way method, counter 2, is 2 + 91 = 93.
                 int ret = counterOneWay+PropertiesConstants.SHIFT_ONE_WAY_OPERATIONS;
                 Logger.log("methodIndexer: return index ( one way operation map from indexer ) = " + ret +" indexLoop "+indexLoop+"  counterOW "+counterOneWay);
