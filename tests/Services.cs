@@ -16,6 +16,8 @@ namespace Tests {
         public static readonly SoapService Secure = new SoapService(18732, SoapService.makeCertificate());
         public static readonly SoapService Auth = new SoapService(18733, null, "user:secret");
 
+        // Without beforefieldinit the services start on the first call into this class, before a
+        // test's first request, not on the first read of a field.
         static Services() { }
 
         public static string soap11(string body) {
